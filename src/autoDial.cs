@@ -15,7 +15,7 @@ namespace autoDialNet
   [System.Runtime.InteropServices.DllImport("autoDial.dll", EntryPoint="DIAL_SetResetTime")] public static extern void DIAL_SetResetTime(short msec);
 
   /// <summary>
-  /// Returns 1 if the slot is outside 1–7 or any string exceeds LEN characters, and otherwise
+  /// Returns 1 if the slot is outside 1–7 or any string exceeds LEN bytes, and otherwise
   /// returns the native result.
   /// </summary>
   public static int DIAL_Init(int slot, string connection, string username, string password)
@@ -30,7 +30,7 @@ namespace autoDialNet
    if ( (slot<1) || (slot > 7) )
     return 1;
      
-   if ( (connection.Length > LEN) || (username.Length > LEN) || (password.Length > LEN) )
+   if ( (System.Text.Encoding.Default.GetByteCount(connection) > LEN) || (System.Text.Encoding.Default.GetByteCount(username) > LEN) || (System.Text.Encoding.Default.GetByteCount(password) > LEN) )
     return 1;
 
 

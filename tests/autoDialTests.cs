@@ -20,6 +20,7 @@ public class autoDialTests
   Assert.Equal(1, autoDial.DIAL_Init(3, tooLong, "bob", "secret"));
   Assert.Equal(1, autoDial.DIAL_Init(3, "myisp", tooLong, "secret"));
   Assert.Equal(1, autoDial.DIAL_Init(3, "myisp", "bob", tooLong));
+  Assert.Equal(1, autoDial.DIAL_Init(3, new string('é', 65), "bob", "secret"));
  }
 
  [Fact]
