@@ -8,7 +8,7 @@ namespace autoDialNet
  public class autoDial
  {
   public const int LEN = 128;
-  [System.Runtime.InteropServices.DllImport("autoDial.dll", EntryPoint="DIAL_Init")] private static extern int DIAL_Init1(short slot, ref byte conncection, ref byte username, ref byte password);
+  [System.Runtime.InteropServices.DllImport("autoDial.dll", EntryPoint="DIAL_Init")] private static extern int DIAL_Init1(short slot, ref byte connection, ref byte username, ref byte password);
   [System.Runtime.InteropServices.DllImport("autoDial.dll" ,EntryPoint="DIAL_OpenNet")] public static extern void DIAL_OpenNet();
   [System.Runtime.InteropServices.DllImport("autoDial.dll", EntryPoint="DIAL_CloseNet")] public static extern void DIAL_CloseNet();
   [System.Runtime.InteropServices.DllImport("autoDial.dll", EntryPoint="DIAL_IsConnected")] public static extern int DIAL_IsConnected();
